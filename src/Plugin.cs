@@ -6,8 +6,6 @@ using Sons.Gui.Multiplayer;
 
 namespace ServerQueFix
 {
-    using BepInEx;
-
     public static class MyPluginInfo
     {
         public const string PLUGIN_GUID = "ServerQueFix";
